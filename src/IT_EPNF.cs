@@ -27,11 +27,11 @@ namespace IT_EPNF
             {
                 // The separator line prints before the total. If either call throws, the error
                 // message is shown and false is returned.
-                this.Traco();
+                Traco();
                 // The money text is padded to 33 characters, right-aligned, after "Total :". For
                 // example, 1234.5 becomes "R$ 1,234.50", with the grouping and decimal marks taken
                 // from the current culture.
-                return this.Titulo("Total :" + Kcms.Class.ConvertValue.ToString("R$ " + VlrTotal.ToString("#,##0.00"), 33, ' ', HorizontalAlignment.Right));
+                return Titulo("Total :" + ConvertValue.ToString("R$ " + VlrTotal.ToString("#,##0.00"), 33, ' ', HorizontalAlignment.Right));
             }
             catch
             {
